@@ -56,4 +56,36 @@ public class ScriptTests
 		}
 		GUI.click = null;
 	}
+
+	[Fact]
+	public void BlurFollowsTheBlurKey()
+	{
+		Blur blur = Attach<Blur>();
+		KostulemPoJS blurSwitch = Attach<KostulemPoJS>();
+		blurSwitch.Start();
+		blur.enabled = false;
+		PlayerPrefs.SetInt("blur", 0);
+		blurSwitch.Update();
+		Assert.True(blur.enabled);
+		PlayerPrefs.DeleteKey("blur");
+		blurSwitch.Update();
+		Assert.False(blur.enabled);
+		UnityEngine.Object.Destroy(blur.gameObject);
+	}
+
+	[Fact]
+	public void TimePickupAddsTimeOnlyForTheTimeplusObject()
+	{
+		mission time = Attach<mission>();
+		time.myTimer = 30;
+		TimePickup pickup = Attach<TimePickup>();
+		pickup.timeplus = 10;
+		pickup.Awake();
+		pickup.OnTriggerEnter(Attach<Collider>("player"));
+		Assert.Equal(30, time.myTimer);
+		pickup.OnTriggerEnter(Attach<Collider>("timeplus"));
+		Assert.Equal(40, time.myTimer);
+		Assert.Null(UnityEngine.Object.FindObjectOfType(typeof(TimePickup)));
+		UnityEngine.Object.Destroy(time.gameObject);
+	}
 }
