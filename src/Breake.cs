@@ -26,11 +26,11 @@ public class Breake : MonoBehaviour
 	public virtual void Start()
 	{
 		ScaleImage();
-		xpos = (float)(Screen.width / 2 - scaledWidth / 2);
+		xpos = Screen.width / 2 - scaledWidth / 2;
 		transform.position = Vector3.zero;
 		// Zero scale makes pixelInset an absolute pixel rect measured from the bottom-left.
 		transform.localScale = Vector3.zero;
-		guiTexture.pixelInset = new Rect(10f, 0f, (float)scaledWidth, (float)scaledHeight);
+		guiTexture.pixelInset = new Rect(10f, 0f, scaledWidth, scaledHeight);
 	}
 
 	public virtual void ScaleImage()
@@ -39,17 +39,17 @@ public class Breake : MonoBehaviour
 		originalHeight = 33;
 		// Integer division: an 800x480 screen gives 1, not 1.67.
 		screenRatio = Screen.width / Screen.height;
-		imageRatio = (float)originalWidth / (float)originalHeight;
+		imageRatio = (float)originalWidth / originalHeight;
 		if (imageRatio <= screenRatio)
 		{
 			scaledHeight = Screen.height;
-			scaledWidth = (int)((float)scaledHeight * imageRatio);
+			scaledWidth = (int)(scaledHeight * imageRatio);
 		}
 		else
 		{
 			// With ratio 2 on an 800-wide screen, the width is 800/2/2 = 200 and the height 100.
-			scaledWidth = (int)((float)Screen.width / imageRatio / 2f);
-			scaledHeight = (int)((float)scaledWidth / imageRatio);
+			scaledWidth = (int)(Screen.width / imageRatio / 2f);
+			scaledHeight = (int)(scaledWidth / imageRatio);
 		}
 	}
 }

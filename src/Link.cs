@@ -22,7 +22,7 @@ public class Link : MonoBehaviour
 		GUI.skin = skin;
 		if (window == 0)
 		{
-			GUI.Box(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), string.Empty, style);
+			GUI.Box(new Rect(0f, 0f, Screen.width, Screen.height), string.Empty, style);
 		}
 		if (window == 0)
 		{
@@ -38,7 +38,7 @@ public class Link : MonoBehaviour
 
 	public static void AutoResize(int screenWidth, int screenHeight)
 	{
-		Vector2 vector = new Vector2((float)Screen.width / UnityBuiltins.parseFloat(screenWidth), (float)Screen.height / UnityBuiltins.parseFloat(screenHeight));
+		Vector2 vector = new Vector2(Screen.width / UnityBuiltins.parseFloat(screenWidth), Screen.height / UnityBuiltins.parseFloat(screenHeight));
 		// Z stays 1 and X and Y stretch separately, so the aspect ratio is not kept.
 		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3(vector.x, vector.y, 1f));
 	}

@@ -26,12 +26,12 @@ public class StackedImageScaler : MonoBehaviour
 	public virtual void Start()
 	{
 		ScaleImage();
-		xpos = (float)(Screen.width / 2 - scaledWidth / 2);
+		xpos = Screen.width / 2 - scaledWidth / 2;
 		transform.position = Vector3.zero;
 		transform.localScale = Vector3.zero;
 		// A y of 25 + scaledHeight stacks this above an equal image at y 0, with a 25-pixel gap;
 		// height 100 gives y 125.
-		guiTexture.pixelInset = new Rect(10f, (float)(25 + scaledHeight), (float)scaledWidth, (float)scaledHeight);
+		guiTexture.pixelInset = new Rect(10f, 25 + scaledHeight, scaledWidth, scaledHeight);
 	}
 
 	public virtual void ScaleImage()
@@ -40,16 +40,16 @@ public class StackedImageScaler : MonoBehaviour
 		originalHeight = 33;
 		// Integer division, as in Breake: an 800x480 screen gives 1.
 		screenRatio = Screen.width / Screen.height;
-		imageRatio = (float)originalWidth / (float)originalHeight;
+		imageRatio = (float)originalWidth / originalHeight;
 		if (imageRatio <= screenRatio)
 		{
 			scaledHeight = Screen.height;
-			scaledWidth = (int)((float)scaledHeight * imageRatio);
+			scaledWidth = (int)(scaledHeight * imageRatio);
 		}
 		else
 		{
-			scaledWidth = (int)((float)Screen.width / imageRatio / 2f);
-			scaledHeight = (int)((float)scaledWidth / imageRatio);
+			scaledWidth = (int)(Screen.width / imageRatio / 2f);
+			scaledHeight = (int)(scaledWidth / imageRatio);
 		}
 	}
 }
