@@ -15,7 +15,7 @@ public class ScrollingTexture : MonoBehaviour
 	public virtual void Update()
 	{
 		// At 0.1, the offset advances one texture width every ten seconds.
-		float num = Time.time * scrollSpeed;
-		renderer.material.mainTextureOffset = new Vector2(num, 0f);
+		float offset = Time.time * scrollSpeed;
+		renderer.material.mainTextureOffset = new Vector2(offset, 0f);
 	}
 }
