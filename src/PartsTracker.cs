@@ -23,7 +23,7 @@ public class PartsTracker : MonoBehaviour
 		time = (mission)FindObjectOfType(typeof(mission));
 	}
 
-	public virtual void OnTriggerEnter(Collider BATTARY)
+	public virtual void OnTriggerEnter(Collider other)
 	{
 	}
 }

@@ -18,10 +18,10 @@ public class TimePickup : MonoBehaviour
 		time = (mission)FindObjectOfType(typeof(mission));
 	}
 
-	public virtual void OnTriggerEnter(Collider BATTARY)
+	public virtual void OnTriggerEnter(Collider other)
 	{
 		// Matches the entering object's name, adds timeplus once, then destroys this pickup.
-		if (BATTARY.gameObject.name == "timeplus")
+		if (other.gameObject.name == "timeplus")
 		{
 			time.myTimer = time.myTimer + timeplus;
 			Destroy(gameObject);
